@@ -4,6 +4,7 @@ using System.Collections;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using FastReport.Utils;
 
 namespace Localizer
 {
