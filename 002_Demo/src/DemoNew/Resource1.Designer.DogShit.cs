@@ -1,4 +1,4 @@
-namespace DemoNew {
+namespace Demo {
     /// <summary>
     ///   Класс ресурса со строгой типизацией для поиска локализованных строк и т.д.
     /// </summary>

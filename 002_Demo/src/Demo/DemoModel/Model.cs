@@ -435,6 +435,15 @@ namespace Demo.DemoModel
     }
 
     /// <summary>
+    /// Registers the sample data set and the business objects with a report.
+    /// </summary>
+    public void RegisterData(Report report)
+    {
+      report.RegisterData(dataSet, "NorthWind");
+      report.RegisterData(businessObject, "Categories");
+    }
+
+    /// <summary>
     /// Sample business object. Name and description are fixed at construction; the Products list
     /// stays mutable.
     /// </summary>

@@ -1,4 +1,4 @@
-namespace DemoNew.Helpers
+namespace Demo.Helpers
 {
     /// <summary>
     /// Bit flags: combine corners with |, and None means no corner is set.

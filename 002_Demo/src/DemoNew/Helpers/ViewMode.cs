@@ -1,4 +1,4 @@
-namespace DemoNew.Helpers
+namespace Demo.Helpers
 {
     /// <summary>
     /// The two views the switcher toggles between: folders and tiles.

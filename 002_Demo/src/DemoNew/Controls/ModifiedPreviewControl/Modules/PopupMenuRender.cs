@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace DemoNew.Controls.ModifiedPreviewControl.Modules
+namespace Demo.Controls.ModifiedPreviewControl.Modules
 {
     /// <summary>
     /// Renderer for the dark popup menus built from ToolStripItemHover items.

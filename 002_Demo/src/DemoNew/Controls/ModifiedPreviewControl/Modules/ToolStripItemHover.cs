@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace DemoNew.Controls.ModifiedPreviewControl.Modules
+namespace Demo.Controls.ModifiedPreviewControl.Modules
 {
     /// <summary>
     /// Menu item that keeps a normal icon and a hover icon; PopupMenuRender swaps between them by

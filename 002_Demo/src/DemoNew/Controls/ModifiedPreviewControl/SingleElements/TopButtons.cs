@@ -1,6 +1,6 @@
 using FastReport.Utils;
 
-namespace DemoNew.Controls.ModifiedPreviewControl.SingleElements
+namespace Demo.Controls.ModifiedPreviewControl.SingleElements
 {
     /// <summary>
     /// Each top button passes its localized caption and three state images (normal, hover,
