@@ -250,7 +250,7 @@ namespace Demo.Controls.ModifiedPreviewControl.Panels
                     if (iconNumber != 0)
                     {
 
-                        saveStrip.Items.Add(new ToolStripItemHover(group.Name, Res.GetIcon(iconNumber).ToBitmap(), Res.GetIcon(iconNumber).ToBitmap(), new EventHandler(TopPreviewPanel_ButtonMouseUp), items.ToArray()));
+                        saveStrip.Items.Add(new ToolStripItemHover(group.Name, new EventHandler(TopPreviewPanel_ButtonMouseUp), items.ToArray()) { Image = Res.GetIcon(iconNumber).ToBitmap(), Icon = Res.GetIcon(iconNumber).ToBitmap(), HoverIcon = Res.GetIcon(iconNumber).ToBitmap() });
                     }
                     else
                         saveStrip.Items.Add(new ToolStripItemHover(group.Name, new EventHandler(TopPreviewPanel_ButtonMouseUp), items.ToArray()));
