@@ -13,7 +13,7 @@ namespace FastReport.Utils
       "<Locale Name=\"English\">" +
       "<Preview DesignText=\"Design\" PrintText=\"Print\" SaveText=\"Save\" OpenText=\"Open\" Email=\"Email\"" +
       " Find=\"Find\" Outline=\"Outline\" PageSetup=\"Page setup\" Edit=\"Edit page\" CopyPage=\"Copy page\"" +
-      " DeletePage=\"Delete page\" Watermark=\"Watermark\" SaveNative=\"Prepared report\" Search=\"Search\"/>" +
+      " DeletePage=\"Delete page\" Watermark=\"Watermark\" SaveNative=\"Prepared report\"/>" +
       "<Export>" +
       "<ExportGroups Office=\"Office\" XML=\"XML\" Web=\"Web\" Image=\"Image\" DataBase=\"DataBase\" Print=\"Print\"" +
       " Other=\"Other\" Cloud=\"Cloud\" Messengers=\"Messengers\"/>" +
