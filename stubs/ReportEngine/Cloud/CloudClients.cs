@@ -50,6 +50,21 @@ namespace FastReport.Cloud.StorageClient
   }
 }
 
+namespace FastReport.Cloud.StorageClient
+{
+  /// <summary>
+  /// A service form handed an application's client id and secret.
+  /// </summary>
+  public class ClientStorageFormBase : StandInForm
+  {
+    public ClientStorageFormBase(string service, SkyDrive.ClientInfo info, Report report)
+      : base(service, "Client id: " + info.Id, "Client secret: " + Hidden(info.Secret),
+        "Report: " + report.ReportName, "The stand-in does no network work; nothing is uploaded.")
+    {
+    }
+  }
+}
+
 namespace FastReport.Cloud.StorageClient.Ftp
 {
   public class FtpStorageClient : CloudStorageClient { }
@@ -90,13 +105,9 @@ namespace FastReport.Cloud.StorageClient.SkyDrive
     public ClientInfoForm() : base("OneDrive") { }
   }
 
-  public class SkyDriveStorageClientForm : StandInForm
+  public class SkyDriveStorageClientForm : ClientStorageFormBase
   {
-    public SkyDriveStorageClientForm(ClientInfo info, Report report)
-      : base("OneDrive", "Client id: " + info.Id, "Client secret: " + Hidden(info.Secret),
-        "Report: " + report.ReportName, "The stand-in does no network work; nothing is uploaded.")
-    {
-    }
+    public SkyDriveStorageClientForm(ClientInfo info, Report report) : base("OneDrive", info, report) { }
   }
 }
 
@@ -109,13 +120,9 @@ namespace FastReport.Cloud.StorageClient.Box
     public ClientInfoForm() : base("Box") { }
   }
 
-  public class BoxStorageClientForm : StandInForm
+  public class BoxStorageClientForm : ClientStorageFormBase
   {
-    public BoxStorageClientForm(SkyDrive.ClientInfo info, Report report)
-      : base("Box", "Client id: " + info.Id, "Client secret: " + Hidden(info.Secret),
-        "Report: " + report.ReportName, "The stand-in does no network work; nothing is uploaded.")
-    {
-    }
+    public BoxStorageClientForm(SkyDrive.ClientInfo info, Report report) : base("Box", info, report) { }
   }
 }
 
@@ -128,13 +135,9 @@ namespace FastReport.Cloud.StorageClient.GoogleDrive
     public ClientInfoForm() : base("Google Drive") { }
   }
 
-  public class GoogleDriveStorageClientForm : StandInForm
+  public class GoogleDriveStorageClientForm : ClientStorageFormBase
   {
-    public GoogleDriveStorageClientForm(SkyDrive.ClientInfo info, Report report)
-      : base("Google Drive", "Client id: " + info.Id, "Client secret: " + Hidden(info.Secret),
-        "Report: " + report.ReportName, "The stand-in does no network work; nothing is uploaded.")
-    {
-    }
+    public GoogleDriveStorageClientForm(SkyDrive.ClientInfo info, Report report) : base("Google Drive", info, report) { }
   }
 }
 
