@@ -117,6 +117,24 @@ namespace Tests
         }
 
         [Fact]
+        public void ASaveGroupKeepsItsSubMenuOpenWhileTheMenuRepaints()
+        {
+            var save = Button<SaveTopButton>();
+            var image = save.ContextMenuStrip.Items.OfType<ToolStripItemHover>().First(i => i.Text == FastReport.Utils.Res.Get("Export,ExportGroups,Image"));
+            // A menu that lays itself out again on each paint never stops painting, and under Mono
+            // closes the sub-menu that is opening; the count ends such a loop.
+            int paints = 0;
+            save.ContextMenuStrip.Paint += (sender, e) => { if (++paints > 20) save.ContextMenuStrip.Close(); };
+
+            Click(save);
+            image.ShowDropDown();
+            Application.DoEvents();
+
+            Assert.True(image.DropDown.Visible);
+            save.ContextMenuStrip.Close();
+        }
+
+        [Fact]
         public void PlateModeShowsTheFolderReportsAndAPlateShowsItsReport()
         {
             var leftDock = Get<LeftDockControl>("leftDock");

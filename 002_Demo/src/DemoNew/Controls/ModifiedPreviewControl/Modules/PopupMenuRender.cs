@@ -26,7 +26,7 @@ namespace Demo.Controls.ModifiedPreviewControl.Modules
 
         protected override void OnRenderItemImage(ToolStripItemImageRenderEventArgs e)
         {
-            e.Item.Margin = new Padding(0);
+            if (e.Item.Margin != Padding.Empty) e.Item.Margin = Padding.Empty;
             e.Item.ImageScaling = ToolStripItemImageScaling.SizeToFit;
 
             // Other items keep their own Image; they are only given zero margin and fit scaling.
