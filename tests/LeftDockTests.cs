@@ -117,6 +117,11 @@ namespace Tests
         [Fact]
         public void ARequestMatchingNothingLeavesTheFoldersAsTheyWere()
         {
+            // Before any folder was opened there is none to open again.
+            TypeRequest("zzz");
+            Assert.All(View.Folders, f => Assert.False(f.IsSelected));
+            TypeRequest("");
+
             dock.InitFirstReport();
             var folders = View.Controls.Cast<Control>().ToList();
 
@@ -189,6 +194,21 @@ namespace Tests
             Mouse(bar, "OnMouseUp", bar.Height * 2);
             Assert.Equal(last, bar.Value);
             Assert.Equal(2, scrolled);
+        }
+
+        [Fact]
+        public void RemovingOrClearingAFoldersReportsTakesTheirPreviewsAway()
+        {
+            Folder folder = View.Folders[0];
+            var children = folder.Controls.Cast<Control>().ToList();
+            PreviewReport second = folder.Reports[1];
+
+            folder.Reports.RemoveAt(1);
+            Assert.Equal(folder.Reports, folder.ReportsPanel.Controls.Cast<Control>());
+            Assert.Equal(children, folder.Controls.Cast<Control>());
+
+            folder.Reports.Clear();
+            Assert.Empty(folder.ReportsPanel.Controls);
         }
 
         [Fact]

@@ -144,6 +144,13 @@ namespace Tests
             Assert.True(plates.Visible);
             Assert.Equal(leftDock.SelectedFolder.Reports.Cast<PreviewReport>().Select(r => r.Name), plates.Reports.Cast<PreviewReport>().Select(r => r.Name));
 
+            // Another folder's plates take the place of the first ones, which are released.
+            var shown = plates.Reports.ToList();
+            var second = leftDock.Controls.OfType<Demo.Controls.FolderControl.FolderView>().First().Folders[1];
+            leftDock.SelectedFolder = second;
+            Assert.Equal(second.Reports.Select(r => r.Name), plates.Reports.Select(r => r.Name));
+            Assert.All(shown, plate => Assert.True(plate.IsDisposed));
+
             PreviewReport last = plates.Reports[plates.Reports.Count - 1];
             last.SetSelected();
             Assert.False(plates.Visible);

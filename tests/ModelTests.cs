@@ -1,4 +1,5 @@
 using Demo;
+using Demo.Controls.ModifiedPreviewControl;
 using Demo.DemoModel;
 using Demo.Helpers.StackBlur;
 using FastReport.Utils;
@@ -101,10 +102,14 @@ namespace Tests
             int raised = 0;
             EventHandler handler = (s, e) => raised++;
             UIStyleUtils.ColorModeChanged += handler;
+            // A disposed control no longer follows the palette.
+            DesignerTopButton disposed = new DesignerTopButton();
+            disposed.Dispose();
             try
             {
                 UIStyleUtils.ColorMode = ColorMode.Dark;
                 Assert.IsType<DarkPalette>(UIStyleUtils.Palette);
+                Assert.Equal(new LightPalette().TopPanelColor, disposed.BackColor);
                 Assert.Equal("Dark", Config.Root.FindItem("Demo").GetProp("ColorMode"));
                 UIStyleUtils.ColorMode = ColorMode.Light;
                 Assert.IsNotType<DarkPalette>(UIStyleUtils.Palette);

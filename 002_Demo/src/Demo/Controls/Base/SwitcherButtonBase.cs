@@ -99,24 +99,23 @@ namespace Demo.Controls.Base
             SetColors();
         }
 
+        private void UIStyleUtils_LanguageChanged(object sender, EventArgs e)
+        {
+            Localize();
+        }
+
         #endregion
 
         #region Public Methods
 
         /// <summary>
-        /// Each instance follows colour and language changes from construction. Subclasses'
-        /// SetColors and Localize run on each change.
+        /// Each instance follows colour and language changes from construction until it is
+        /// disposed. Subclasses' SetColors and Localize run on each change.
         /// </summary>
         public ColorfullControlBase()
         {
-            UIStyleUtils.ColorModeChanged += (s, e) =>
-            {
-                SetColors();
-            };
-            UIStyleUtils.LanguageChanged += (s, e) =>
-            {
-                Localize();
-            };
+            UIStyleUtils.ColorModeChanged += UIStyleUtils_ColorModeChanged;
+            UIStyleUtils.LanguageChanged += UIStyleUtils_LanguageChanged;
         }
 
         public abstract void SetColors();
@@ -124,6 +123,16 @@ namespace Demo.Controls.Base
         #endregion
 
         #region Protected Method
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                UIStyleUtils.ColorModeChanged -= UIStyleUtils_ColorModeChanged;
+                UIStyleUtils.LanguageChanged -= UIStyleUtils_LanguageChanged;
+            }
+            base.Dispose(disposing);
+        }
 
         /// <summary>
         /// Left empty, so the Paint event is not raised. Subclasses draw everything in their own

@@ -78,8 +78,9 @@ namespace Demo.Controls.BigReportPanelControl
         private void Reports_ItemsClear(object sender, System.EventArgs e)
         {
             // Every child is cast to PreviewReport, so no other control type may be added.
-            // Controls.Clear does not dispose, hence the explicit Dispose.
-            foreach (object obj in this.Controls)
+            // Controls.Clear does not dispose, hence the explicit Dispose. Disposing removes the
+            // child, so a copy of the list is walked.
+            foreach (object obj in new System.Collections.ArrayList(this.Controls))
             {
                 ((PreviewReport)obj).Dispose();
             }
@@ -164,17 +165,17 @@ namespace Demo.Controls.BigReportPanelControl
             foreach (Control ctrl in this.Controls)
             {
                 Rectangle rect = new Rectangle(ctrl.Left - 6, ctrl.Location.Y - 3, 6, ctrl.Height + 6);
-                LinearGradientBrush b = new LinearGradientBrush(rect, this.BackColor, color1, 0f);
-                e.Graphics.FillRectangle(b, rect);
+                using (LinearGradientBrush b = new LinearGradientBrush(rect, this.BackColor, color1, 0f))
+                    e.Graphics.FillRectangle(b, rect);
                 rect = new Rectangle(ctrl.Right, ctrl.Location.Y - 3, 6, ctrl.Height + 6);
-                b = new LinearGradientBrush(rect, this.BackColor, color1, 180f);
-                e.Graphics.FillRectangle(b, rect);
+                using (LinearGradientBrush b = new LinearGradientBrush(rect, this.BackColor, color1, 180f))
+                    e.Graphics.FillRectangle(b, rect);
                 rect = new Rectangle(ctrl.Left - 3, ctrl.Location.Y - 6, ctrl.Width + 6, 6);
-                b = new LinearGradientBrush(rect, this.BackColor, color1, 90f);
-                e.Graphics.FillRectangle(b, rect);
+                using (LinearGradientBrush b = new LinearGradientBrush(rect, this.BackColor, color1, 90f))
+                    e.Graphics.FillRectangle(b, rect);
                 rect = new Rectangle(ctrl.Left - 3, ctrl.Bottom, ctrl.Width + 6, 6);
-                b = new LinearGradientBrush(rect, this.BackColor, color1, 270f);
-                e.Graphics.FillRectangle(b, rect);
+                using (LinearGradientBrush b = new LinearGradientBrush(rect, this.BackColor, color1, 270f))
+                    e.Graphics.FillRectangle(b, rect);
             }
         }
 

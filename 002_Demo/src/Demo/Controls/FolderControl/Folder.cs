@@ -173,10 +173,7 @@ namespace Demo.Controls.FolderControl
         {
             InitializeComponent();
 
-            UIStyleUtils.ColorModeChanged += (s, e) =>
-            {
-                SetColors();
-            };
+            UIStyleUtils.ColorModeChanged += UIStyleUtils_ColorModeChanged;
 
             ResizeRedraw = false;
             Behavior = new FolderBehaivor(this);
@@ -313,6 +310,10 @@ namespace Demo.Controls.FolderControl
         {
             Cursor = Cursors.Hand;
         }
+        private void UIStyleUtils_ColorModeChanged(object sender, EventArgs e)
+        {
+            SetColors();
+        }
         private void FlowLayoutPanel1_SizeChanged(object sender, EventArgs e)
         {
             if (IsExpanded)
@@ -337,7 +338,7 @@ namespace Demo.Controls.FolderControl
         }
         private void Reports_ReportRemoved(object sender, EventArgs e)
         {
-            Controls.RemoveAt((int)sender + 1);
+            flowLayoutPanel1.Controls.RemoveAt((int)sender);
             curItemX = 0;
             curItemsY = Height + 2 + folderDescription.Height;
             reportsHeight = 6;
@@ -400,11 +401,11 @@ namespace Demo.Controls.FolderControl
         }
         private void Reports_ItemsClear(object sender, EventArgs e)
         {
-            for (int i = 0; i < Controls.Count; i++)
+            for (int i = 0; i < flowLayoutPanel1.Controls.Count; i++)
             {
-                if (Controls[i] is PreviewReport)
+                if (flowLayoutPanel1.Controls[i] is PreviewReport)
                 {
-                    Controls.Remove(Controls[i]);
+                    flowLayoutPanel1.Controls.Remove(flowLayoutPanel1.Controls[i]);
                     // Removing shifts the next control into index i, so i is stepped back to avoid
                     // skipping it.
                     i--;
@@ -440,15 +441,17 @@ namespace Demo.Controls.FolderControl
                 // When expanded, the box is 40 high with only the top-left corner rounded, so it
                 // joins the description below. Otherwise it is 39 high with both left corners
                 // rounded.
+                using SolidBrush brush = new SolidBrush(UIStyleUtils.Palette.MainColorRed);
                 if (isExpanded)
-                    e.Graphics.FillRoundedRectangle(new SolidBrush(UIStyleUtils.Palette.MainColorRed), new RectangleF(16, 0, 40, 40), 4, RectangleEdgeFilter.TopLeft);
+                    e.Graphics.FillRoundedRectangle(brush, new RectangleF(16, 0, 40, 40), 4, RectangleEdgeFilter.TopLeft);
                 else
-                    e.Graphics.FillRoundedRectangle(new SolidBrush(UIStyleUtils.Palette.MainColorRed), new RectangleF(16, 0, 40, 39), 4, RectangleEdgeFilter.TopLeft | RectangleEdgeFilter.BottomLeft);
+                    e.Graphics.FillRoundedRectangle(brush, new RectangleF(16, 0, 40, 39), 4, RectangleEdgeFilter.TopLeft | RectangleEdgeFilter.BottomLeft);
                 e.Graphics.DrawImage(folderOpenedImg, imagePoint);
             }
             else
             {
-                e.Graphics.FillRoundedRectangle(new SolidBrush(Color.FromArgb(159, 159, 159)), new RectangleF(16, 0, 40, 39), 4, RectangleEdgeFilter.TopLeft | RectangleEdgeFilter.BottomLeft);
+                using SolidBrush brush = new SolidBrush(Color.FromArgb(159, 159, 159));
+                e.Graphics.FillRoundedRectangle(brush, new RectangleF(16, 0, 40, 39), 4, RectangleEdgeFilter.TopLeft | RectangleEdgeFilter.BottomLeft);
                 e.Graphics.DrawImage(folderClosedImg, imagePoint);
             }
         }
@@ -473,6 +476,12 @@ namespace Demo.Controls.FolderControl
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                folderClosedImg.Dispose();
+                folderOpenedImg.Dispose();
+                UIStyleUtils.ColorModeChanged -= UIStyleUtils_ColorModeChanged;
             }
             base.Dispose(disposing);
         }
@@ -598,19 +607,21 @@ namespace Demo.Controls.FolderControl
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             // Starting at x -1 leaves no gap against the title. Only the right corners are
             // rounded.
-            e.Graphics.FillRoundedRectangle(new SolidBrush(UIStyleUtils.Palette.MainColorRed), new Rectangle(-1, 0, Width, Height - 1), 4, RectangleEdgeFilter.TopRight | RectangleEdgeFilter.BottomRight);
+            using (SolidBrush brush = new SolidBrush(UIStyleUtils.Palette.MainColorRed))
+                e.Graphics.FillRoundedRectangle(brush, new Rectangle(-1, 0, Width, Height - 1), 4, RectangleEdgeFilter.TopRight | RectangleEdgeFilter.BottomRight);
+            using Pen pen = new Pen(Color.White, 1f);
 
             if (!Inversion)
             {
                 // This draws a right-pointing chevron. At 22x40 it runs (6,10) to (16,20) to
                 // (6,30). The inverted one runs (16,10) to (6,20) to (16,30).
-                e.Graphics.DrawLine(new Pen(new SolidBrush(Color.White), 1f), (Width / 2) - (Width / 4), (Height / 4), (Width / 2) + (Width / 4), (Height / 2));
-                e.Graphics.DrawLine(new Pen(new SolidBrush(Color.White), 1f), (Width / 2) + (Width / 4), (Height / 2), (Width / 2) - (Width / 4), (Height / 4) + (Height / 2));
+                e.Graphics.DrawLine(pen, (Width / 2) - (Width / 4), (Height / 4), (Width / 2) + (Width / 4), (Height / 2));
+                e.Graphics.DrawLine(pen, (Width / 2) + (Width / 4), (Height / 2), (Width / 2) - (Width / 4), (Height / 4) + (Height / 2));
             }
             else
             {   
-                e.Graphics.DrawLine(new Pen(new SolidBrush(Color.White), 1f), (Width / 2) - (Width / 4), Height / 2, (Width / 2) + (Width / 4), (Height / 4) + (Height / 2));
-                e.Graphics.DrawLine(new Pen(new SolidBrush(Color.White), 1f), (Width / 2) + (Width / 4), (Height / 4), (Width / 2) - (Width / 4), (Height / 2));
+                e.Graphics.DrawLine(pen, (Width / 2) - (Width / 4), Height / 2, (Width / 2) + (Width / 4), (Height / 4) + (Height / 2));
+                e.Graphics.DrawLine(pen, (Width / 2) + (Width / 4), (Height / 4), (Width / 2) - (Width / 4), (Height / 2));
             }
         }
     }

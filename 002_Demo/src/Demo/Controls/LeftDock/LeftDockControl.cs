@@ -307,7 +307,7 @@ namespace Demo.Controls.LeftDock
                     if (this.searchFolderAdded)
                         this.folderView1.Folders.RemoveAt(0);
                     this.searchFolderAdded = false;
-                    this.folderBeforeSearch.Expand(false);
+                    this.folderBeforeSearch?.Expand(false);
                     // Focus returns to the search box after it is re-enabled, so typing can
                     // continue.
                     this.ActiveControl = this.searchControl1.SearchRequest;

@@ -132,7 +132,9 @@ namespace Demo.Controls.ModifiedPreviewControl
             this.icon = new Bitmap(icon, new Size((int)(26*multiplier), 26));
             this.hoverIcon = new Bitmap(hoverIcon, new Size((int)(26 * multiplier), 26));
 
-            float textWidth = this.CreateGraphics().MeasureString(this.Name, new Font("Arial", 12, FontStyle.Bold), 10000).Width;
+            using Graphics graphics = this.CreateGraphics();
+            using Font font = new Font("Arial", 12, FontStyle.Bold);
+            float textWidth = graphics.MeasureString(this.Name, font, 10000).Width;
             this.Width = (int)textWidth + size.Width + 8 + 10;
             this.currentIcon = this.icon;
         }
@@ -147,17 +149,18 @@ namespace Demo.Controls.ModifiedPreviewControl
             e.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             Rectangle rectangle = new Rectangle(0, 0, this.Width, this.Height);
-            Font font = new Font("Arial", 10.5f, FontStyle.Regular);
+            using Font font = new Font("Arial", 10.5f, FontStyle.Regular);
+            using SolidBrush brush = new SolidBrush(this.currentFontColor);
             // Text starts 18 px past the icon's width (an 8-px gap plus 10) and is centred
             // vertically.
-            e.Graphics.DrawString(this.Name, font, new SolidBrush(this.currentFontColor), this.icon.Width + 10 + 8, (this.Height * 1.0f / 2.0f - (font.GetHeight()) / 2.0f));
+            e.Graphics.DrawString(this.Name, font, brush, this.icon.Width + 10 + 8, (this.Height * 1.0f / 2.0f - (font.GetHeight()) / 2.0f));
             // A 26-px icon on the 32-px button is drawn at y = 3.
             e.Graphics.DrawImage(this.currentIcon, new Point(8, this.Height / 2 - this.icon.Height / 2));
             // Hover is detected by colour, so equal hover and normal colours would keep the bar
             // always drawn.
             if (this.currentFontColor == this.hoverFontColor)
             {
-                Pen pen = new Pen(UIStyleUtils.Palette.StrokeUnderlineColor, 4);
+                using Pen pen = new Pen(UIStyleUtils.Palette.StrokeUnderlineColor, 4);
                 // The 4-px pen is centred on y = 0, so only its lower half shows.
                 e.Graphics.DrawLine(pen, Point.Empty, new Point(this.Width, 0));
             }
@@ -258,7 +261,7 @@ namespace Demo.Controls.ModifiedPreviewControl
             // this button do not run.
             if (this.ContextMenuStrip.Items.Count != 0)
             {
-                this.ContextMenuStrip.Show(this, new Point(0, this.Location.Y + this.Height));
+                this.ContextMenuStrip.Show(this, new Point(0, this.Height));
                 this.isMenuOpen = true;
             }
         }

@@ -25,10 +25,7 @@ namespace Demo.Controls.ModifiedPreviewControl.Panels
             pageViewer = new CountPageViewer();
             baseInit();
             SetColors();
-            UIStyleUtils.ColorModeChanged += delegate (object b, EventArgs c)
-            {
-                SetColors();
-            };
+            UIStyleUtils.ColorModeChanged += UIStyleUtils_ColorModeChanged;
             // This must come after baseInit, which creates rightend. The counter takes the arrow
             // height so that OnResize gives it the same vertical centring as the arrows.
             pageViewer.Height = rightend.Height;
@@ -57,6 +54,18 @@ namespace Demo.Controls.ModifiedPreviewControl.Panels
             right.MouseUp += new MouseEventHandler(ArrowButton_MouseUp);
             rightend.MouseUp += new MouseEventHandler(ArrowButton_MouseUp);
             UpdateButtonStatus();
+        }
+
+        private void UIStyleUtils_ColorModeChanged(object sender, EventArgs e)
+        {
+            SetColors();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                UIStyleUtils.ColorModeChanged -= UIStyleUtils_ColorModeChanged;
+            base.Dispose(disposing);
         }
 
         private void ArrowButton_MouseUp(object sender, MouseEventArgs e)

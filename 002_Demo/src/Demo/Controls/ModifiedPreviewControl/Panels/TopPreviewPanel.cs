@@ -99,6 +99,13 @@ namespace Demo.Controls.ModifiedPreviewControl.Panels
             SetColors();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                UIStyleUtils.ColorModeChanged -= UIStyleUtils_ColorModeChanged;
+            base.Dispose(disposing);
+        }
+
         public void SetColors()
         {
             BackColor = UIStyleUtils.Palette.TopPanelColor;            
@@ -379,8 +386,10 @@ namespace Demo.Controls.ModifiedPreviewControl.Panels
         {
             // The divider runs from one fifth to four fifths of the height. At a height of 60 it
             // runs from 12 to 48.
-            e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(210, 210, 210)), 3f), stroke.Location.X, Height / 5, stroke.Location.X, Height - Height / 5);
-            e.Graphics.DrawLine(new Pen(UIStyleUtils.Palette.PreviewControlBackColor, 2f), new Point(0, Height - 1), new Point(Width, Height - 2));
+            using (Pen pen = new Pen(Color.FromArgb(210, 210, 210), 3f))
+                e.Graphics.DrawLine(pen, stroke.Location.X, Height / 5, stroke.Location.X, Height - Height / 5);
+            using (Pen pen = new Pen(UIStyleUtils.Palette.PreviewControlBackColor, 2f))
+                e.Graphics.DrawLine(pen, new Point(0, Height - 1), new Point(Width, Height - 2));
         }
 
         protected override void OnMouseDown(MouseEventArgs e)

@@ -28,7 +28,8 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
             Font = new Font("Arial", 14, FontStyle.Regular, GraphicsUnit.Pixel);
             // A layout width of 1000000 keeps the text on a single line unless the text itself
             // contains line breaks.
-            textSize = CreateGraphics().MeasureString(text, Font, 1000000);
+            using (Graphics graphics = CreateGraphics())
+                textSize = graphics.MeasureString(text, Font, 1000000);
             // The size is the text plus 10 px on each side, 5 px at top and bottom, and 7 px for
             // the arrow. An 80×16 text gives 100×33.
             Size = new Size((int)textSize.Width + LeftRightPadding * 2, (int)textSize.Height + TopBotPadding * 2 + margin);
@@ -59,7 +60,8 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
         public void SetText(string newText)
         {
             Text = newText;
-            textSize = CreateGraphics().MeasureString(Text, Font, 1000000);
+            using (Graphics graphics = CreateGraphics())
+                textSize = graphics.MeasureString(Text, Font, 1000000);
             if(arrow != ToolTipArrow.None)
                  Size = new Size((int)textSize.Width + LeftRightPadding * 2, (int)textSize.Height + TopBotPadding * 2 + margin);
             else
@@ -83,20 +85,21 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
 
             int center = Width / 2;
             Point startText = Point.Empty;
+            using SolidBrush brush = new SolidBrush(Color.FromArgb(58, 58, 58));
             if (arrow == ToolTipArrow.Top)
             {
-                g.FillRoundedRectangle(new SolidBrush(Color.FromArgb(58, 58, 58)), 0, margin, Width - 1, Height - margin - 1, 4);
+                g.FillRoundedRectangle(brush, 0, margin, Width - 1, Height - margin - 1, 4);
                 // The triangle's half-width is margin - leftright = 5 and its tip is at y 0. Its
                 // base at y 9 overlaps the body, which starts at y 7, so no gap shows.
-                g.FillPolygon(new SolidBrush(Color.FromArgb(58, 58, 58)), new Point[] { new Point(center - (margin - leftright), margin + leftright), new Point(center, 0), new Point(center + (margin - leftright), margin + leftright) });
+                g.FillPolygon(brush, new Point[] { new Point(center - (margin - leftright), margin + leftright), new Point(center, 0), new Point(center + (margin - leftright), margin + leftright) });
                 int topText = (Height - margin) / 2 - (int)(textSize.Height / 2) + margin;
                 startText = new Point((int)(Width / 2 - textSize.Width / 2) + 2, topText);
             }
             else
                 if (arrow == ToolTipArrow.Bottom)
                 {
-                    g.FillRoundedRectangle(new SolidBrush(Color.FromArgb(58, 58, 58)), 0, 0, Width - 1, Height - margin - 1, 4);
-                    g.FillPolygon(new SolidBrush(Color.FromArgb(58, 58, 58)), new Point[] { 
+                    g.FillRoundedRectangle(brush, 0, 0, Width - 1, Height - margin - 1, 4);
+                    g.FillPolygon(brush, new Point[] { 
                     new Point(center - (margin-leftright), Height - margin - 2), new Point(center, Height), new Point(center + (margin-leftright), Height - margin - 2) });
                     int topText = (Height - margin) / 2 - (int)(textSize.Height / 2);
                     startText = new Point((int)(Width / 2 - textSize.Width / 2) + 2, topText);
@@ -106,7 +109,8 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
                     {
                         startText = Point.Empty;
                     }
-            g.DrawString(Text, Font, new SolidBrush(UIStyleUtils.Palette.ForeColor), startText);
+            using (SolidBrush textBrush = new SolidBrush(UIStyleUtils.Palette.ForeColor))
+                g.DrawString(Text, Font, textBrush, startText);
         }
 
         protected override void OnPaintBackground(PaintEventArgs e)

@@ -180,7 +180,8 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
                 color = UIStyleUtils.Palette.ForeColor;
             SizeF size = e.Graphics.MeasureString(Text, this.Font);
             // The code is centred. In a 35×36 button a 20×23 text starts at (8, 7).
-            e.Graphics.DrawString(Text, Font, new SolidBrush(color), new Point(Width / 2 - (int)size.Width / 2, Height / 2 - (int)size.Height / 2));
+            using (SolidBrush brush = new SolidBrush(color))
+                e.Graphics.DrawString(Text, Font, brush, new Point(Width / 2 - (int)size.Width / 2, Height / 2 - (int)size.Height / 2));
             base.OnPaint(e);
         }
     }

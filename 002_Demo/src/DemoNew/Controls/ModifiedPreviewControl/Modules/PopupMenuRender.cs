@@ -15,7 +15,8 @@ namespace Demo.Controls.ModifiedPreviewControl.Modules
             var r = e.AffectedBounds;
             r.Width -= 1;
             r.Height -= 1;
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(58, 58, 58)), r);
+            using (Pen pen = new Pen(Color.FromArgb(58, 58, 58)))
+                e.Graphics.DrawRectangle(pen, r);
         }
 
 
@@ -58,11 +59,13 @@ namespace Demo.Controls.ModifiedPreviewControl.Modules
             // Fills the whole item, red when selected, replacing the system highlight.
             if (!e.Item.Selected)
             {
-                e.Graphics.FillRectangle(new SolidBrush(UIStyleUtils.Palette.TopPanelColor), r);
+                using (SolidBrush brush = new SolidBrush(UIStyleUtils.Palette.TopPanelColor))
+                    e.Graphics.FillRectangle(brush, r);
             }
             else
             {
-                e.Graphics.FillRectangle(new SolidBrush(UIStyleUtils.Palette.MainColorRed), r);
+                using (SolidBrush brush = new SolidBrush(UIStyleUtils.Palette.MainColorRed))
+                    e.Graphics.FillRectangle(brush, r);
             }
         }
 
