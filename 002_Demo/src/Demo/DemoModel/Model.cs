@@ -755,7 +755,7 @@ namespace Demo.DemoModel
     {
       string path = Path.Combine(reportsFolder, report.File);
 
-      string thumbnail = Path.Combine(reportsFolder, "Thumbnails", report.FileName + ".png");
+      string thumbnail = Path.Combine(System.Windows.Forms.Application.StartupPath, "Thumbnails", report.FileName + ".png");
 
       // A missing file reports the earliest possible file time, so a missing thumbnail always
       // counts as older than its report. The result is true when the report has changed since the
@@ -791,7 +791,7 @@ namespace Demo.DemoModel
       }
       catch
       {
-        CreateReportThumbnail(reportStruct);
+        CreateBluredThumbnail(reportStruct);
         image = Image.FromFile(reportsFolder + "/Thumbnails/Blured/" + reportStruct.FileName + "Blured.png");
       }
       return image;
@@ -809,7 +809,7 @@ namespace Demo.DemoModel
       {
         CreateReportThumbnail(reportStruct);
       }
-      if (System.IO.File.GetLastWriteTime(Path.Combine(System.Windows.Forms.Application.StartupPath, reportStruct.File)) > System.IO.File.GetLastWriteTime(Path.Combine(System.Windows.Forms.Application.StartupPath, "Thumbnails", reportStruct.FileName + ".png")))
+      if (System.IO.File.GetLastWriteTime(reportsFolder + reportStruct.File) > System.IO.File.GetLastWriteTime(Path.Combine(System.Windows.Forms.Application.StartupPath, "Thumbnails", reportStruct.FileName + ".png")))
       {
         CreateReportThumbnail(reportStruct);
       }
@@ -839,7 +839,7 @@ namespace Demo.DemoModel
       {
         // This stays inside the using block because a Bitmap read with FromStream needs its stream
         // open while it is used and saved.
-        Bitmap returnImage = Image.FromStream(stream) as Bitmap;
+        using Bitmap returnImage = Image.FromStream(stream) as Bitmap;
 
         // Blur radius 140 is applied in place to returnImage.
         StackBlur.Process(returnImage, 140);
