@@ -201,7 +201,6 @@ namespace Tests
         {
             Folder folder = View.Folders[0];
             var children = folder.Controls.Cast<Control>().ToList();
-            PreviewReport second = folder.Reports[1];
 
             folder.Reports.RemoveAt(1);
             Assert.Equal(folder.Reports, folder.ReportsPanel.Controls.Cast<Control>());
