@@ -40,7 +40,9 @@ namespace Tests
                 .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
         }
 
-        private T Button<T>() where T : Control => Get<TopPreviewPanel>("topPanel").Controls.OfType<T>().First();
+        // A toolbar button that does not fit the window stands in the more-icons menu.
+        private T Button<T>() where T : Control => Get<TopPreviewPanel>("topPanel").Controls.OfType<T>()
+            .Concat(((Form)typeof(MoreIconsTopButton).GetField("menu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Get<MoreIconsTopButton>("moreIcons"))).Controls.OfType<T>()).First();
         private T Arrow<T>() where T : Control => Get<MiddleBotPanel>("middlePanel").Controls.OfType<T>().First();
 
         public void Dispose()
