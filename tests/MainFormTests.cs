@@ -19,7 +19,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Each job of the window, driven through the controls a user clicks.
+    /// What the window does, driven through the controls a user clicks.
     /// </summary>
     public class MainFormTests : IDisposable
     {

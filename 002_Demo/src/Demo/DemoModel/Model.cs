@@ -76,14 +76,14 @@ namespace Demo.DemoModel
       }
       // LettersRepeat is true when two or more locales share a two-letter code, so the UI can show
       // a longer code to tell them apart. The count includes the locale itself, hence "> 1".
-      foreach (FRLocale frltmp in result)
+      foreach (FRLocale locale in result)
       {
-        int iter = 0;
-        foreach (FRLocale frlt in result)
+        int count = 0;
+        foreach (FRLocale other in result)
         {
-          if ((frltmp.TwoLetters == frlt.TwoLetters)) { iter++; }
+          if ((locale.TwoLetters == other.TwoLetters)) { count++; }
         }
-        if (iter > 1) { frltmp.LettersRepeat = true; } else { frltmp.LettersRepeat = false; }
+        if (count > 1) { locale.LettersRepeat = true; } else { locale.LettersRepeat = false; }
       }
       // Sorted by Windows three-letter name, not by display name, so the order differs from
       // GetEngLanguageList.
@@ -154,12 +154,12 @@ namespace Demo.DemoModel
     {
       // Codes longer than two characters are compared with the Windows three-letter name (e.g.
       // "ENU"). Shorter ones are compared with the ISO two-letter name (e.g. "EN").
-      bool tl = countryCode.Length > 2;
+      bool threeLetters = countryCode.Length > 2;
       CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.AllCultures);
       foreach (CultureInfo ci in cultures)
       {
-        var tmpString = tl ? ci.ThreeLetterWindowsLanguageName.ToUpperInvariant() : ci.TwoLetterISOLanguageName.ToUpperInvariant();
-        if (String.Compare(tmpString, countryCode, true) == 0)
+        var code = threeLetters ? ci.ThreeLetterWindowsLanguageName.ToUpperInvariant() : ci.TwoLetterISOLanguageName.ToUpperInvariant();
+        if (String.Compare(code, countryCode, true) == 0)
         {
           string name = ci.EnglishName;
           return ToUpperFirstLetter(name);
@@ -183,18 +183,18 @@ namespace Demo.DemoModel
     {
       // A new FRLocale has LettersRepeat false. The scan counts matches including the locale
       // itself, so the second match means the code is shared.
-      FRLocale fRLocale = GetLocaleFromFile(GetCurrentLocale());
-      var FRLocaleList = GetLocalesList();
-      int iter = 0;
-      foreach (FRLocale item in FRLocaleList)
+      FRLocale locale = GetLocaleFromFile(GetCurrentLocale());
+      var locales = GetLocalesList();
+      int count = 0;
+      foreach (FRLocale item in locales)
       {
-        if (item.TwoLetters == fRLocale.TwoLetters)
+        if (item.TwoLetters == locale.TwoLetters)
         {
-          iter++;
-          if (iter == 2) { fRLocale.LettersRepeat = true; return fRLocale; }
+          count++;
+          if (count == 2) { locale.LettersRepeat = true; return locale; }
         }
       }
-      return fRLocale;
+      return locale;
     }
     public string ReportsFolder
     {
@@ -369,16 +369,16 @@ namespace Demo.DemoModel
       // check the Localization folder inside the file locale folder
       if (!CheckLocalizationFolder(Res.LocaleFolder))
       {
-        string tmpLFolder = Path.Combine(Res.LocaleFolder, "Localization");
-        if (!CheckLocalizationFolder(tmpLFolder))
+        string localeFolder = Path.Combine(Res.LocaleFolder, "Localization");
+        if (!CheckLocalizationFolder(localeFolder))
         {
           // if not found at least somewhere - lets find it!
-          tmpLFolder = Res.LocaleFolder;
+          localeFolder = Res.LocaleFolder;
 
           for (int i = 0; i < 6; i++)
           {
-            tmpLFolder = Path.Combine(tmpLFolder, "..");
-            string path = Path.Combine(tmpLFolder, "Localization");
+            localeFolder = Path.Combine(localeFolder, "..");
+            string path = Path.Combine(localeFolder, "Localization");
             if (CheckLocalizationFolder(path))
             {
               Res.LocaleFolder = path;
@@ -387,7 +387,7 @@ namespace Demo.DemoModel
           }
           return;
         }
-        Res.LocaleFolder = tmpLFolder;
+        Res.LocaleFolder = localeFolder;
       }
     }
 

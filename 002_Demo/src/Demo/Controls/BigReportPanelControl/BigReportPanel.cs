@@ -34,7 +34,7 @@ namespace Demo.Controls.BigReportPanelControl
 
         #endregion Public Properties
 
-        #region Consructior
+        #region Constructor
 
         public BigReportPanel()
         {
@@ -161,20 +161,20 @@ namespace Demo.Controls.BigReportPanelControl
                 return;
             }
 
-            Color color1 = Color.FromArgb(224, 224, 224);
+            Color shadowColor = Color.FromArgb(224, 224, 224);
             foreach (Control ctrl in this.Controls)
             {
                 Rectangle rect = new Rectangle(ctrl.Left - 6, ctrl.Location.Y - 3, 6, ctrl.Height + 6);
-                using (LinearGradientBrush b = new LinearGradientBrush(rect, this.BackColor, color1, 0f))
+                using (LinearGradientBrush b = new LinearGradientBrush(rect, this.BackColor, shadowColor, 0f))
                     e.Graphics.FillRectangle(b, rect);
                 rect = new Rectangle(ctrl.Right, ctrl.Location.Y - 3, 6, ctrl.Height + 6);
-                using (LinearGradientBrush b = new LinearGradientBrush(rect, this.BackColor, color1, 180f))
+                using (LinearGradientBrush b = new LinearGradientBrush(rect, this.BackColor, shadowColor, 180f))
                     e.Graphics.FillRectangle(b, rect);
                 rect = new Rectangle(ctrl.Left - 3, ctrl.Location.Y - 6, ctrl.Width + 6, 6);
-                using (LinearGradientBrush b = new LinearGradientBrush(rect, this.BackColor, color1, 90f))
+                using (LinearGradientBrush b = new LinearGradientBrush(rect, this.BackColor, shadowColor, 90f))
                     e.Graphics.FillRectangle(b, rect);
                 rect = new Rectangle(ctrl.Left - 3, ctrl.Bottom, ctrl.Width + 6, 6);
-                using (LinearGradientBrush b = new LinearGradientBrush(rect, this.BackColor, color1, 270f))
+                using (LinearGradientBrush b = new LinearGradientBrush(rect, this.BackColor, shadowColor, 270f))
                     e.Graphics.FillRectangle(b, rect);
             }
         }

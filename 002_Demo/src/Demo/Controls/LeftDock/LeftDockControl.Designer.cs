@@ -35,7 +35,7 @@ namespace Demo.Controls.LeftDock
         private void InitializeComponent()
         {
             this.modeSwitcher = new ViewModeSwitcherButton();
-            this.modeSwitcher.ModeChanged += new System.EventHandler(this.ModeSwitcher1_ModeChanged);
+            this.modeSwitcher.ModeChanged += new System.EventHandler(this.ModeSwitcher_ModeChanged);
             this.flatScrollBar1 = new Demo.Controls.Bars.FlatScrollBar();
             this.searchControl1 = new Demo.Controls.LeftDockControl.SearchControl();
             this.folderView1 = new FolderView();

@@ -97,7 +97,7 @@ namespace Demo.Controls.LeftDock
 
         #endregion Constructor
 
-        #region IAbleChangePropertise
+        #region IAbleChangeProperties
 
         public void Localize()
         {
@@ -203,7 +203,7 @@ namespace Demo.Controls.LeftDock
         /// <summary>
         /// Changes view mode.
         /// </summary>
-        private void ModeSwitcher1_ModeChanged(object sender, EventArgs e)
+        private void ModeSwitcher_ModeChanged(object sender, EventArgs e)
         {
             // Folders mode shows the title arrow and uses FolderBehaivor. Any other mode uses
             // PlateBehavior. ModeChanged is raised only after every folder has switched.
@@ -318,18 +318,18 @@ namespace Demo.Controls.LeftDock
                 // against.
                 folder.FolderName = "Search";
                 folder.Description = "This folder contains search results.";
-                Folder f1 = new Folder();
+                Folder searchFolder = new Folder();
                 if (!searchFolderAdded)
                 {
-                    f1 = new Folder(folder);
-                    this.folderView1.Folders.Insert(f1, 0);
+                    searchFolder = new Folder(folder);
+                    this.folderView1.Folders.Insert(searchFolder, 0);
                 }
                 else
                 {
                     // The search folder is always rebuilt rather than updated in place.
                     this.folderView1.Folders.RemoveAt(0);
-                    f1 = new Folder(folder);
-                    this.folderView1.Folders.Insert(f1, 0);
+                    searchFolder = new Folder(folder);
+                    this.folderView1.Folders.Insert(searchFolder, 0);
                 }
 
                 // The mode handler only reached folders that existed when it ran, so a new search
@@ -349,7 +349,7 @@ namespace Demo.Controls.LeftDock
 
         #endregion Search
 
-        #region Panel12 events
+        #region Folder view and scroll bar events
 
         private void LeftDockControl_Load(object sender, System.EventArgs e)
         {

@@ -23,22 +23,22 @@ namespace Demo.Controls.ModifiedPreviewControl.Panels
         {
             Parent = parent;
             pageViewer = new CountPageViewer();
-            baseInit();
+            InitButtons();
             SetColors();
             UIStyleUtils.ColorModeChanged += UIStyleUtils_ColorModeChanged;
-            // This must come after baseInit, which creates rightend. The counter takes the arrow
+            // This must come after InitButtons, which creates rightend. The counter takes the arrow
             // height so that OnResize gives it the same vertical centring as the arrows.
             pageViewer.Height = rightend.Height;
             pageViewer.CurrentPageChanged += new EventHandler(PageViewer_CurrentPageChanged);
         }
 
-        private void baseInit()
+        private void InitButtons()
         {
             leftend = new LeftEndArrowButton();
             left = new LeftArrowButton();
             right = new RightArrowButton();
             rightend = new RightEndArrowButton();
-            // The right arrows start enabled. UpdateButtonStatus at the end of baseInit then sets
+            // The right arrows start enabled. UpdateButtonStatus at the end of InitButtons then sets
             // them from the counter's page values.
             right.IsEnabled = true;
             rightend.IsEnabled = true;

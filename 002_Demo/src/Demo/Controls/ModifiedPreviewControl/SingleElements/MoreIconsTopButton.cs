@@ -27,7 +27,7 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
         {
             menu = new PopupMenu();
             menu.Orientation = PopupMenu.MenuOrientation.Horizontal;
-            menu.Deactivate += delegate(object b, EventArgs c)
+            menu.Deactivate += delegate(object sender, EventArgs e)
             {
                 HideMenu();
             };

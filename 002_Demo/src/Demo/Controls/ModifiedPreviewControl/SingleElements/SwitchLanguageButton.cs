@@ -56,30 +56,30 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
             isMenuOpen = false;
             List<Model.FRLocale> locales = Model.GetInstance().GetLocalesList();
             locales.Reverse();
-            foreach (Model.FRLocale l in locales)
+            foreach (Model.FRLocale locale in locales)
             {
-                SwitchLanguageButton b = new SwitchLanguageButton(l);
+                SwitchLanguageButton button = new SwitchLanguageButton(locale);
                 // The native name is also the key: LangButton_MouseUp reads the tooltip back and
                 // converts it to the English name. The tooltip text must therefore stay the native
                 // name.
-                tip.SetToolTip(b, l.NativeName);
-                if (l.LettersRepeat)
+                tip.SetToolTip(button, locale.NativeName);
+                if (locale.LettersRepeat)
                 {
                     // Three-letter codes get a 45 px wide button and two-letter codes get 35 px.
-                    b.Size = new Size(45, 36);
+                    button.Size = new Size(45, 36);
                 }
                 else
                 {
-                    b.Size = new Size(35, 36);
+                    button.Size = new Size(35, 36);
                 }
-                languagePanel.AddButton(b);
+                languagePanel.AddButton(button);
 
-                b.MouseUp += LangButton_MouseUp;
+                button.MouseUp += LangButton_MouseUp;
 
             }
             languagePanel.Show();
             languagePanel.Hide();
-            languagePanel.Deactivate += delegate(object b, EventArgs c)
+            languagePanel.Deactivate += delegate(object sender, EventArgs e)
             {
                 HideLangPanel();
             };
@@ -128,11 +128,11 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
             Point menuLocation = new Point(x, screenPoint.Y + Height);
             if (menuLocation.X < 0)
             {
-                int buttonnumber = Width;
+                int offset = Width;
                 for (int i = 0; i < languagePanel.Buttons.Count; i++)
                 {
-                    x = screenPoint.X - languagePanel.Width + buttonnumber;
-                    buttonnumber += Width;
+                    x = screenPoint.X - languagePanel.Width + offset;
+                    offset += Width;
                     menuLocation = new Point(x, screenPoint.Y + Height);
                     if (menuLocation.X >= 0)
                         break;
