@@ -71,8 +71,7 @@ namespace Demo.DemoModel
       {
         // Throws CultureNotFoundException if any .frl file name matches no culture's English name,
         // which fails the whole list.
-        FRLocale locale = GetLocaleFromFile(engName);
-        result.Add(locale);
+        result.Add(GetLocaleFromFile(engName));
       }
       // LettersRepeat is true when two or more locales share a two-letter code, so the UI can show
       // a longer code to tell them apart. The count includes the locale itself, hence "> 1".
@@ -81,7 +80,7 @@ namespace Demo.DemoModel
         int count = 0;
         foreach (FRLocale other in result)
         {
-          if ((locale.TwoLetters == other.TwoLetters)) { count++; }
+          if (locale.TwoLetters == other.TwoLetters) { count++; }
         }
         if (count > 1) { locale.LettersRepeat = true; } else { locale.LettersRepeat = false; }
       }
@@ -161,8 +160,7 @@ namespace Demo.DemoModel
         var code = threeLetters ? ci.ThreeLetterWindowsLanguageName.ToUpperInvariant() : ci.TwoLetterISOLanguageName.ToUpperInvariant();
         if (String.Compare(code, countryCode, true) == 0)
         {
-          string name = ci.EnglishName;
-          return ToUpperFirstLetter(name);
+          return ToUpperFirstLetter(ci.EnglishName);
         }
       }
       throw new CultureNotFoundException();
@@ -410,22 +408,20 @@ namespace Demo.DemoModel
         businessObject = new List<Category>();
 
         Category category = new Category("Beverages", "Soft drinks, coffees, teas, beers");
-        category.Products.Add(new Product("Chai", new decimal(18)));
-        category.Products.Add(new Product("Chang", new decimal(19)));
-        category.Products.Add(new Product("Ipoh coffee", new decimal(46)));
+        category.Products.Add(new Product("Chai", 18m));
+        category.Products.Add(new Product("Chang", 19m));
+        category.Products.Add(new Product("Ipoh coffee", 46m));
         businessObject.Add(category);
 
         category = new Category("Confections", "Desserts, candies, and sweet breads");
-        // new decimal(double) converts from binary floating point. 12.75 and 12.5 are exact, and
-        // 49.3 and 18.4 are rounded by the conversion.
-        category.Products.Add(new Product("Chocolade", new decimal(12.75)));
-        category.Products.Add(new Product("Scottish Longbreads", new decimal(12.5)));
-        category.Products.Add(new Product("Tarte au sucre", new decimal(49.3)));
+        category.Products.Add(new Product("Chocolade", 12.75m));
+        category.Products.Add(new Product("Scottish Longbreads", 12.5m));
+        category.Products.Add(new Product("Tarte au sucre", 49.3m));
         businessObject.Add(category);
 
         category = new Category("Seafood", "Seaweed and fish");
-        category.Products.Add(new Product("Boston Crab Meat", new decimal(18.4)));
-        category.Products.Add(new Product("Red caviar", new decimal(15)));
+        category.Products.Add(new Product("Boston Crab Meat", 18.4m));
+        category.Products.Add(new Product("Red caviar", 15m));
         businessObject.Add(category);
       }
       catch (Exception e)
@@ -711,8 +707,6 @@ namespace Demo.DemoModel
 
     public byte[] GetThumbnailData(string file)
     {
-      string path = Path.Combine(reportsFolder, "Thumbnails", Path.GetFileNameWithoutExtension(file) + ".png");
-
       using (MemoryStream memoryStream = new MemoryStream())
       {
         ReportStruct report = new ReportStruct();
@@ -782,7 +776,7 @@ namespace Demo.DemoModel
       {
         CreateBluredThumbnail(reportStruct);
       }
-      Image image = new Bitmap(1, 1);
+      Image image;
       try
       {
         // Image.FromFile keeps the file locked until the image is disposed. The byte[] wrappers
@@ -813,7 +807,7 @@ namespace Demo.DemoModel
       {
         CreateReportThumbnail(reportStruct);
       }
-      Image image = new Bitmap(1, 1);
+      Image image;
       try
       {
         image = Image.FromFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "Thumbnails", reportStruct.FileName + ".png"));

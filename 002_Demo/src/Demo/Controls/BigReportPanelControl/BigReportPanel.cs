@@ -80,9 +80,9 @@ namespace Demo.Controls.BigReportPanelControl
             // Every child is cast to PreviewReport, so no other control type may be added.
             // Controls.Clear does not dispose, hence the explicit Dispose. Disposing removes the
             // child, so a copy of the list is walked.
-            foreach (object obj in new System.Collections.ArrayList(this.Controls))
+            foreach (PreviewReport report in new System.Collections.ArrayList(this.Controls))
             {
-                ((PreviewReport)obj).Dispose();
+                report.Dispose();
             }
             this.Controls.Clear();
         }

@@ -330,11 +330,11 @@ namespace Demo.Controls.FolderControl
         }
         private void FolderTitle_MouseUp(object sender, MouseEventArgs e)
         {
-            OnMouseUp((MouseEventArgs)e);
+            OnMouseUp(e);
         }
         private void FolderDescription_MouseUp(object sender, MouseEventArgs e)
         {
-            OnMouseUp((MouseEventArgs)e);
+            OnMouseUp(e);
         }
         private void Reports_ReportRemoved(object sender, EventArgs e)
         {
@@ -350,11 +350,10 @@ namespace Demo.Controls.FolderControl
         }
         private void ResizeReport(PreviewReport report)
         {
-            float width = Width * 1.0f;
-            float height = report.Height * 1.0f;
-            // This gives three previews per row. With width 365, (int)365 / 3 - 4 = 117. The
-            // height is the description's bottom, 40 + 102 = 142.
-            report.Size = new Size((int)width / 3 - 4, folderDescription.Location.Y + folderDescription.Height);
+            float height = report.Height;
+            // This gives three previews per row. With width 365, 365 / 3 - 4 = 117. The height is
+            // the description's bottom, 40 + 102 = 142.
+            report.Size = new Size(Width / 3 - 4, folderDescription.Location.Y + folderDescription.Height);
             // The title height is 21.5% of the preview's height read before the resize. For
             // example, 100 gives 21. The title sits on the preview's bottom edge.
             report.StandartTitleSize = new Size(report.Width, (int)((height / 100) * 21.5));

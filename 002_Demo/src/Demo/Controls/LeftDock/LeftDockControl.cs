@@ -318,7 +318,7 @@ namespace Demo.Controls.LeftDock
                 // against.
                 folder.FolderName = "Search";
                 folder.Description = "This folder contains search results.";
-                Folder searchFolder = new Folder();
+                Folder searchFolder;
                 if (!searchFolderAdded)
                 {
                     searchFolder = new Folder(folder);
@@ -376,11 +376,10 @@ namespace Demo.Controls.LeftDock
                 flatScrollBar1.Maximum = this.folderView1.VerticalScroll.Maximum;
                 flatScrollBar1.Minimum = this.folderView1.VerticalScroll.Minimum;
                 flatScrollBar1.LargeChange = this.folderView1.VerticalScroll.LargeChange;
-                float docHeight = this.folderView1.DisplayRectangle.Height * 1.0f;
+                float docHeight = this.folderView1.DisplayRectangle.Height;
                 // The thumb is the bar height scaled by the visible share. A 470-px bar over a
                 // 1410-px document gives 470 × 470 / 1410 ≈ 156 px.
-                float thumbHeight = this.flatScrollBar1.Height * (this.flatScrollBar1.Height / docHeight);
-                this.flatScrollBar1.ThumbHeight = (int)thumbHeight;
+                this.flatScrollBar1.ThumbHeight = (int)(this.flatScrollBar1.Height * (this.flatScrollBar1.Height / docHeight));
                 this.flatScrollBar1.Value = this.folderView1.VerticalScroll.Value;
                 this.flatScrollBar1.Invalidate();
                 return;

@@ -124,10 +124,8 @@ namespace Demo.Controls.ModifiedPreviewControl
         /// </summary>
         protected void LoadIcons(Image icon, Image hoverIcon)
         {
-            float multiplier = ((float)icon.Width) / ((float)icon.Height);
-            Size size = Size.Empty;
-
-            size = new Size((int)(20*multiplier), 20);
+            float multiplier = (float)icon.Width / icon.Height;
+            Size size = new Size((int)(20*multiplier), 20);
 
             this.icon = new Bitmap(icon, new Size((int)(26*multiplier), 26));
             this.hoverIcon = new Bitmap(hoverIcon, new Size((int)(26 * multiplier), 26));
@@ -148,12 +146,11 @@ namespace Demo.Controls.ModifiedPreviewControl
             e.Graphics.CompositingQuality = CompositingQuality.HighQuality;
             e.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            Rectangle rectangle = new Rectangle(0, 0, this.Width, this.Height);
             using Font font = new Font("Arial", 10.5f, FontStyle.Regular);
             using SolidBrush brush = new SolidBrush(this.currentFontColor);
             // Text starts 18 px past the icon's width (an 8-px gap plus 10) and is centred
             // vertically.
-            e.Graphics.DrawString(this.Name, font, brush, this.icon.Width + 10 + 8, (this.Height * 1.0f / 2.0f - (font.GetHeight()) / 2.0f));
+            e.Graphics.DrawString(this.Name, font, brush, this.icon.Width + 10 + 8, this.Height / 2f - font.GetHeight() / 2f);
             // A 26-px icon on the 32-px button is drawn at y = 3.
             e.Graphics.DrawImage(this.currentIcon, new Point(8, this.Height / 2 - this.icon.Height / 2));
             // Hover is detected by colour, so equal hover and normal colours would keep the bar

@@ -112,12 +112,9 @@ namespace Demo.Controls.ModifiedPreviewControl.Panels
             // Layout is suspended so that reloading each button's icons does not trigger a layout
             // pass. A single pass runs on ResumeLayout.
             this.SuspendLayout();
-            foreach (Control c in Buttons)
+            foreach (IconicButtonBase button in Buttons)
             {
-                if (c is IconicButtonBase)
-                {
-                    (c as IconicButtonBase).SetIcons();
-                }
+                button.SetIcons();
             }
             this.ResumeLayout();
             Invalidate();
@@ -194,13 +191,11 @@ namespace Demo.Controls.ModifiedPreviewControl.Panels
                         }
                         if (iconNumber != 0)
                         {
-                            ToolStripItemHover itm = new ToolStripItemHover(item.Name, Res.GetIcon(iconNumber).ToBitmap(), Res.GetIcon(iconNumber).ToBitmap(), new EventHandler(TopPreviewPanel_ButtonMouseUp), item.Type);
-                            items.Add(itm);
+                            items.Add(new ToolStripItemHover(item.Name, Res.GetIcon(iconNumber).ToBitmap(), Res.GetIcon(iconNumber).ToBitmap(), new EventHandler(TopPreviewPanel_ButtonMouseUp), item.Type));
                         }
                         else
                         {
-                            ToolStripItemHover itm = new ToolStripItemHover(item.Name, new EventHandler(TopPreviewPanel_ButtonMouseUp), item.Type);
-                            items.Add(itm);
+                            items.Add(new ToolStripItemHover(item.Name, new EventHandler(TopPreviewPanel_ButtonMouseUp), item.Type));
                         }
                     }
                 }
@@ -369,7 +364,7 @@ namespace Demo.Controls.ModifiedPreviewControl.Panels
                     else if (c is SmallTopButton)
                             margin = 12;
                     c.Height = Height - 2;
-                    c.Margin = new Padding(margin, (int)((Height * 1f - c.Height * 1f) / 2f) - 2, margin, c.Margin.Bottom);
+                    c.Margin = new Padding(margin, (Height - c.Height) / 2 - 2, margin, c.Margin.Bottom);
                 }
                 // The tooltip is centred under its button. A button at X 100 that is 40 px wide,
                 // with an 80 px tooltip, puts the tooltip at X 80.

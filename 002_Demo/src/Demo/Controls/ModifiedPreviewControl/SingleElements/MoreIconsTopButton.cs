@@ -104,8 +104,7 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
             {
                 // Tooltip positions are in the parent's coordinates. Each tooltip is centred under
                 // its menu button, just below the menu.
-                Point p = new Point(menu.Location.X - parentScreenPoint.X + button.Location.X - button.ToolTip.Width / 2 + button.Width / 2, menu.Location.Y - parentScreenPoint.Y + menu.Height);
-                button.ToolTip.Location = p;
+                button.ToolTip.Location = new Point(menu.Location.X - parentScreenPoint.X + button.Location.X - button.ToolTip.Width / 2 + button.Width / 2, menu.Location.Y - parentScreenPoint.Y + menu.Height);
 
             }
             menu.BringToFront();

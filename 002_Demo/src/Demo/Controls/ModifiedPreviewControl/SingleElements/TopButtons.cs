@@ -14,9 +14,9 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
         /// </summary>
         public SendEmailTopButton() : 
             base(Res.Get("Preview,Email"), 
-            (System.Drawing.Image)UIStyleUtils.Palette.EMailSendIcon, 
-            (System.Drawing.Image)UIStyleUtils.Palette.EMailSendIconHover, 
-            (System.Drawing.Image)UIStyleUtils.Palette.EMailSendIconDisable)
+            UIStyleUtils.Palette.EMailSendIcon, 
+            UIStyleUtils.Palette.EMailSendIconHover, 
+            UIStyleUtils.Palette.EMailSendIconDisable)
         {
         }
 
@@ -57,9 +57,9 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
     {
         public FindTopButton() : 
             base(Res.Get("Preview,Find"),
-            (System.Drawing.Image)UIStyleUtils.Palette.FindIcon,
-            (System.Drawing.Image)UIStyleUtils.Palette.FindIconHover,
-            (System.Drawing.Image)UIStyleUtils.Palette.FindIconDisable)
+            UIStyleUtils.Palette.FindIcon,
+            UIStyleUtils.Palette.FindIconHover,
+            UIStyleUtils.Palette.FindIconDisable)
         {
         }
 
@@ -91,9 +91,9 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
     {
         public OutlineTopButton() : 
             base(Res.Get("Preview,Outline"),
-            (System.Drawing.Image)UIStyleUtils.Palette.OutlineIcon,
-            (System.Drawing.Image)UIStyleUtils.Palette.OutlineIconHover,
-            (System.Drawing.Image)UIStyleUtils.Palette.OutlineIconDisable)
+            UIStyleUtils.Palette.OutlineIcon,
+            UIStyleUtils.Palette.OutlineIconHover,
+            UIStyleUtils.Palette.OutlineIconDisable)
         {
         }
 
@@ -126,9 +126,9 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
     {
         public PageSetupTopButton() : 
             base(Res.Get("Preview,PageSetup"),
-            (System.Drawing.Image)UIStyleUtils.Palette.SetupIcon,
-            (System.Drawing.Image)UIStyleUtils.Palette.SetupIconHover,
-            (System.Drawing.Image)UIStyleUtils.Palette.SetupIconDisable)
+            UIStyleUtils.Palette.SetupIcon,
+            UIStyleUtils.Palette.SetupIconHover,
+            UIStyleUtils.Palette.SetupIconDisable)
         {
         }
 
@@ -160,9 +160,9 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
     {
         public EditPageTopButton() : 
             base(Res.Get("Preview,Edit"),
-            (System.Drawing.Image)UIStyleUtils.Palette.EditIcon,
-            (System.Drawing.Image)UIStyleUtils.Palette.EditIconHover,
-            (System.Drawing.Image)UIStyleUtils.Palette.EditIconDisable)
+            UIStyleUtils.Palette.EditIcon,
+            UIStyleUtils.Palette.EditIconHover,
+            UIStyleUtils.Palette.EditIconDisable)
         {
         }
 
@@ -195,9 +195,9 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
     {
         public CopyPageTopButton() : 
             base(Res.Get("Preview,CopyPage"),
-            (System.Drawing.Image)UIStyleUtils.Palette.CopyIcon,
-            (System.Drawing.Image)UIStyleUtils.Palette.CopyIconHover,
-            (System.Drawing.Image)UIStyleUtils.Palette.CopyIconDisable)
+            UIStyleUtils.Palette.CopyIcon,
+            UIStyleUtils.Palette.CopyIconHover,
+            UIStyleUtils.Palette.CopyIconDisable)
         {
         }
 
@@ -230,9 +230,9 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
     {
         public DeletePageTopButton() : 
             base(Res.Get("Preview,DeletePage"),
-            (System.Drawing.Image)UIStyleUtils.Palette.DeleteIcon,
-            (System.Drawing.Image)UIStyleUtils.Palette.DeleteIconHover,
-            (System.Drawing.Image)UIStyleUtils.Palette.DeleteIconDisable)
+            UIStyleUtils.Palette.DeleteIcon,
+            UIStyleUtils.Palette.DeleteIconHover,
+            UIStyleUtils.Palette.DeleteIconDisable)
         {
         }
 
@@ -264,9 +264,9 @@ namespace Demo.Controls.ModifiedPreviewControl.SingleElements
     {
         public WatermarkTopButton() : 
             base(Res.Get("Preview,Watermark"),
-            (System.Drawing.Image)UIStyleUtils.Palette.WatermarkIcon,
-            (System.Drawing.Image)UIStyleUtils.Palette.WatermarkIconHover,
-            (System.Drawing.Image)UIStyleUtils.Palette.WatermarkIconDisable)
+            UIStyleUtils.Palette.WatermarkIcon,
+            UIStyleUtils.Palette.WatermarkIconHover,
+            UIStyleUtils.Palette.WatermarkIconDisable)
         {
         }
 
